@@ -4,6 +4,8 @@
 using UnityEngine;
 
 public partial class Daylight : MonoBehaviour {
+	public GameObject sun;
+	public float speed = 1f;
 	
 	// Update is called once per frame
 	void Update () {

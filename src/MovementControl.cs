@@ -11,6 +11,10 @@ public partial class MovementControl : MonoBehaviour {
 	Vector3 rotation = new Vector3(0, 0, 0);
 	Vector3 movement = new Vector3(0, 0, 0);
 	bool canJump = true;
+	public GameObject player, head;
+	public float moveSpeed = 0.1f, jumpSpeed = 0.1f, jumpTime = 0.5f;
+	bool jumping;
+	float jumpStart;
 	
 	/// <summary>
 	/// Any collision, even with a wall, re-arms the jump.
