@@ -62,9 +62,7 @@ public partial class MovementControl : MonoBehaviour {
 		
 		// Mouse Y is negated so moving up gives negative X pitch, tilting the head up; pitch is
 		// never clamped.
-		Vector3 tempMov = new Vector3(rotY*-1, rotX, 0);
-		
-		rotation += tempMov;
+		rotation += new Vector3(rotY*-1, rotX, 0);
 		
 		// different camera Y Axis rotation for controls
 		player.transform.rotation = Quaternion.Euler(0, rotation.y, 0); 
