@@ -42,7 +42,7 @@ public static class Input {
 	public static HashSet<string> keys = new();
 	public static Dictionary<string, float> axes = new();
 	public static bool GetKey (string name) => keys.Contains(name);
-	public static bool GetKey (KeyCode key) => keys.Contains(key.ToString().ToLower());
+	public static bool GetKey (KeyCode key) => GetKey(key.ToString().ToLower());
 	public static float GetAxis (string axisName) => axes.GetValueOrDefault(axisName);
 }
 
